@@ -56,6 +56,8 @@ namespace K2SvcConfig
 				m_SSL = chkSSL.Checked;
 				m_Sender = txtSender.Text;
 				m_SenderDescription = txtSenderDescription.Text;
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{

@@ -48,6 +48,8 @@ namespace K2SvcConfig
 				m_IP = ipAddress.ToString();
 				m_Mask = maskAddress.ToString();
 				SetAccess(cbAccess.SelectedItem.ToString());
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{

@@ -24,6 +24,8 @@ namespace K2SvcConfig
 				m_M4GOHost = txtM4GOHost.Text;
 				m_M4GOInstance = txtM4GOInstance.Text;
 				m_K2ServerLocalConfigAsync = chkK2ServerLocalConfigAsync.Checked;
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{

@@ -26,6 +26,8 @@ namespace K2SvcConfig
 				m_DBName = txtDBName.Text;
 				m_DBLogin = txtDBLogin.Text;
 				m_DBPassword = txtDBPassword.Text;
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{

@@ -18,6 +18,8 @@ namespace K2SvcConfig
 			if (int.TryParse(txtK2ServerRemoteConfigTimeoutMinutes.Text, out m_K2ServerRemoteConfigTimeoutMinutes))
 			{
 				m_K2ServerRemoteConfigAsync = chkK2ServerRemoteConfigAsync.Checked;
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{

@@ -48,6 +48,8 @@ namespace K2SvcConfig
 				m_Service = txtService.Text;
 				m_Machine = txtMachine.Text;
 				m_Day = cbDay.SelectedItem.ToString();
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{

@@ -37,7 +37,6 @@ namespace K2SvcConfig
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			resources.ApplyResources(this.btnOK, "btnOK");
 			this.btnOK.Name = "btnOK";
 			this.btnOK.UseVisualStyleBackColor = true;

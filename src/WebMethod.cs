@@ -214,6 +214,8 @@ namespace K2SvcConfig
 				m_Method = txtMethod.Text;
 				SetLocal(cbLocal.SelectedItem.ToString());
 				SetLAN(cbLAN.SelectedItem.ToString());
+				// Set here rather than on the button, so that bad data keeps the dialog open on Mono too.
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			else
 			{
