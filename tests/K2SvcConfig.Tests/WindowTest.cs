@@ -16,6 +16,7 @@ namespace K2SvcConfig.Tests
     /// </summary>
     public abstract class WindowTest : IDisposable
     {
+        static int s_Depth;
         protected MainWindow m_Window;
 
         protected WindowTest()
@@ -59,18 +60,20 @@ namespace K2SvcConfig.Tests
 
         /// <summary>
         /// Runs the action; each modal form that opens gets the next answer, and any form beyond
-        /// them is closed, so that a test fails rather than hangs. Gives the forms answered.
+        /// them is closed, so that a test fails rather than hangs. An answer may call Answer again;
+        /// only the innermost call answers. Gives the forms answered.
         /// </summary>
         protected static List<Form> Answer(Action action, params Action<Form>[] answers)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             List<Form> answered = new List<Form>();
+            int iDepth = ++s_Depth;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (top != null && top != answered.LastOrDefault())
+                    if (iDepth == s_Depth && top != null && top != answered.LastOrDefault())
                     {
                         answered.Add(top);
                         // Posted, so that a modal form that the answer opens finds the timer free.
@@ -78,15 +81,29 @@ namespace K2SvcConfig.Tests
                     }
                 };
                 timer.Start();
-                action();
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    s_Depth--;
+                }
             }
             Assert.Equal(answers.Length, answered.Count);
             return answered;
         }
 
+        /// <summary>Clicks the button, on its tab as a user would.</summary>
         protected static List<Form> Click(Control root, string sButton, params Action<Form>[] answers)
         {
-            return Answer(() => Find<Button>(root, sButton).PerformClick(), answers);
+            Button button = Find<Button>(root, sButton);
+            TabPage page = button.Parent as TabPage ?? button.Parent.Parent as TabPage;
+            if (page != null)
+            {
+                ((TabControl)page.Parent).SelectedTab = page;
+            }
+            return Answer(() => button.PerformClick(), answers);
         }
 
         protected static T Find<T>(Control root, string sName) where T : Control
