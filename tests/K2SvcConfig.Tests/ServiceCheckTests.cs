@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
+using System.Threading;
 using System.Windows.Forms;
 using K2Service;
 using Xunit;
@@ -110,7 +110,9 @@ namespace K2SvcConfig.Tests
             listener.Start();
             try
             {
-                Task<string> mail = Task.Run(() => ReceiveMail(listener));
+                string sMail = null;
+                Thread receiver = new Thread(() => sMail = ReceiveMail(listener));
+                receiver.Start();
                 Open();
                 string sPort = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
                 Click(m_Window, "btnSMTPParameters", Fill("txtHost", "127.0.0.1", "txtPort", sPort, "txtPassword", "", "txtSender", "k2@example.com"));
@@ -118,9 +120,9 @@ namespace K2SvcConfig.Tests
                 Find<TextBox>(m_Window, "txtServicesTo").Text = "ops@example.com";
                 Click(m_Window, "btnCheckSave", Close);
                 Click(m_Window, "btnCheckWorking");
-                Assert.True(mail.Wait(10000));
-                Assert.Contains("K2WatchedService", mail.Result);
-                Assert.Contains("ops@example.com", mail.Result);
+                Assert.True(receiver.Join(10000));
+                Assert.Contains("K2WatchedService", sMail);
+                Assert.Contains("ops@example.com", sMail);
             }
             finally
             {
