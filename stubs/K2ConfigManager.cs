@@ -63,23 +63,23 @@ namespace K2Config
             Log(sWhat + " stored in " + PathConfig);
         }
 
-        string Get(string sName)
+        static string Get(XmlElement oRoot, string sName)
         {
-            XmlElement oElement = Load().DocumentElement[sName];
+            XmlElement oElement = oRoot[sName];
             return oElement == null ? string.Empty : oElement.InnerText;
         }
 
-        int GetInt(string sName)
+        static int GetInt(XmlElement oRoot, string sName)
         {
             int iValue;
-            int.TryParse(Get(sName), out iValue);
+            int.TryParse(Get(oRoot, sName), out iValue);
             return iValue;
         }
 
-        bool GetBool(string sName)
+        static bool GetBool(XmlElement oRoot, string sName)
         {
             bool bValue;
-            bool.TryParse(Get(sName), out bValue);
+            bool.TryParse(Get(oRoot, sName), out bValue);
             return bValue;
         }
 
@@ -123,11 +123,12 @@ namespace K2Config
 
         public void GetLocalSettings(out string sM4GOHost, out string sM4GOInstance, out int iK2ServerLocalConfigTimeoutMinutes, out bool bK2ServerLocalConfigAsync, out int iCheckOtherServicesTimerMinutes, object oUnused)
         {
-            sM4GOHost = Get("M4GOHost");
-            sM4GOInstance = Get("M4GOInstance");
-            iK2ServerLocalConfigTimeoutMinutes = GetInt("K2ServerLocalConfigTimeoutMinutes");
-            bK2ServerLocalConfigAsync = GetBool("K2ServerLocalConfigAsync");
-            iCheckOtherServicesTimerMinutes = GetInt("CheckOtherServicesTimerMinutes");
+            XmlElement oRoot = Load().DocumentElement;
+            sM4GOHost = Get(oRoot, "M4GOHost");
+            sM4GOInstance = Get(oRoot, "M4GOInstance");
+            iK2ServerLocalConfigTimeoutMinutes = GetInt(oRoot, "K2ServerLocalConfigTimeoutMinutes");
+            bK2ServerLocalConfigAsync = GetBool(oRoot, "K2ServerLocalConfigAsync");
+            iCheckOtherServicesTimerMinutes = GetInt(oRoot, "CheckOtherServicesTimerMinutes");
         }
 
         public void SetLocalSettings(string sM4GOHost, string sM4GOInstance, int iK2ServerLocalConfigTimeoutMinutes, bool bK2ServerLocalConfigAsync, int iCheckOtherServicesTimerMinutes, object oUnused)
@@ -137,8 +138,9 @@ namespace K2Config
 
         public void GetRemoteSettings(out int iK2ServerRemoteConfigTimeoutMinutes, out bool bK2ServerRemoteConfigAsync, object oUnused)
         {
-            iK2ServerRemoteConfigTimeoutMinutes = GetInt("K2ServerRemoteConfigTimeoutMinutes");
-            bK2ServerRemoteConfigAsync = GetBool("K2ServerRemoteConfigAsync");
+            XmlElement oRoot = Load().DocumentElement;
+            iK2ServerRemoteConfigTimeoutMinutes = GetInt(oRoot, "K2ServerRemoteConfigTimeoutMinutes");
+            bK2ServerRemoteConfigAsync = GetBool(oRoot, "K2ServerRemoteConfigAsync");
         }
 
         public void SetRemoteSettings(int iK2ServerRemoteConfigTimeoutMinutes, bool bK2ServerRemoteConfigAsync, object oUnused)
@@ -149,10 +151,11 @@ namespace K2Config
         /// <summary>The stored password is never given back.</summary>
         public void GetSQLConnection(out string sDBServer, out string sDBName, out string sDBLogin, out int iDBTimeout, bool bUnused, object oUnused)
         {
-            sDBServer = Get("DBServer");
-            sDBName = Get("DBName");
-            sDBLogin = Get("DBLogin");
-            iDBTimeout = GetInt("DBTimeout");
+            XmlElement oRoot = Load().DocumentElement;
+            sDBServer = Get(oRoot, "DBServer");
+            sDBName = Get(oRoot, "DBName");
+            sDBLogin = Get(oRoot, "DBLogin");
+            iDBTimeout = GetInt(oRoot, "DBTimeout");
         }
 
         public void SetSQLConnection(string sDBServer, string sDBName, string sDBLogin, string sDBPassword, int iDBTimeout, bool bUnused, object oUnused)
@@ -162,16 +165,17 @@ namespace K2Config
 
         public void GetSMTPSettings(out bool bUseAIM, out string sHost, out int iPort, out string sUser, out string sPassword, out int iTimeout, out bool bSSL, out AegisImplicitMail.SslMode eSSLMode, out string sSender, out string sSenderDescription, object oUnused)
         {
-            bUseAIM = GetBool("SMTPUseAIM");
-            sHost = Get("SMTPHost");
-            iPort = GetInt("SMTPPort");
-            sUser = Get("SMTPUser");
-            sPassword = Get("SMTPPassword");
-            iTimeout = GetInt("SMTPTimeout");
-            bSSL = GetBool("SMTPSSL");
-            Enum.TryParse(Get("SMTPSSLMode"), out eSSLMode);
-            sSender = Get("SMTPSender");
-            sSenderDescription = Get("SMTPSenderDescription");
+            XmlElement oRoot = Load().DocumentElement;
+            bUseAIM = GetBool(oRoot, "SMTPUseAIM");
+            sHost = Get(oRoot, "SMTPHost");
+            iPort = GetInt(oRoot, "SMTPPort");
+            sUser = Get(oRoot, "SMTPUser");
+            sPassword = Get(oRoot, "SMTPPassword");
+            iTimeout = GetInt(oRoot, "SMTPTimeout");
+            bSSL = GetBool(oRoot, "SMTPSSL");
+            Enum.TryParse(Get(oRoot, "SMTPSSLMode"), out eSSLMode);
+            sSender = Get(oRoot, "SMTPSender");
+            sSenderDescription = Get(oRoot, "SMTPSenderDescription");
         }
 
         public void SetSMTPSettings(bool bUseAIM, string sHost, int iPort, string sUser, string sPassword, int iTimeout, bool bSSL, AegisImplicitMail.SslMode eSSLMode, string sSender, string sSenderDescription, object oUnused)
@@ -181,9 +185,10 @@ namespace K2Config
 
         public void GetCheckServicesMailAddresses(out string sTo, out string sCC, out string sBCC, object oUnused)
         {
-            sTo = Get("ServicesTo");
-            sCC = Get("ServicesCC");
-            sBCC = Get("ServicesBCC");
+            XmlElement oRoot = Load().DocumentElement;
+            sTo = Get(oRoot, "ServicesTo");
+            sCC = Get(oRoot, "ServicesCC");
+            sBCC = Get(oRoot, "ServicesBCC");
         }
 
         public void SetCheckServicesMailAddresses(string sTo, string sCC, string sBCC, object oUnused)
