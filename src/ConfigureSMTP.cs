@@ -73,8 +73,8 @@ namespace K2SvcConfig
 			txtHost.Text = m_Host;
 			txtPort.Text = m_Port.ToString();
 			txtUser.Text = m_User;
-			txtPassword.Text = "\x07\r\n";
-			txtConfirmPassword.Text = string.Empty;
+			txtPassword.Text = m_Password;
+			txtConfirmPassword.Text = m_Password;
 			txtTimeout.Text = m_Timeout.ToString();
 			chkSSL.Checked = m_SSL;
 			// Repeated here because setting Checked to the value it already holds raises no

@@ -126,6 +126,10 @@ namespace K2SvcConfig
             {
                 if (this.cbServices.SelectedItem.ToString() == "K2ConfigHandler")
                 {
+                    if (this.m_svcK2Config != null)
+                    {
+                        this.m_svcK2Config.Dispose();
+                    }
                     this.m_svcK2Config = value;
                 }
             }
@@ -155,6 +159,11 @@ namespace K2SvcConfig
             this.txtStatus.Text = Properties.Resources.ResourceManager.GetString("unknown");
             try
             {
+                // The controller of the previous refresh is released before it is replaced.
+                if (this.m_svcK2Config != null)
+                {
+                    this.m_svcK2Config.Dispose();
+                }
                 if (string.IsNullOrWhiteSpace(this.txtMachine.Text))
                 {
                     // An empty machine box means the local machine.
@@ -165,8 +174,8 @@ namespace K2SvcConfig
                     this.m_svcK2Config = new System.ServiceProcess.ServiceController("K2ConfigHandler", this.txtMachine.Text);
                 }
                 // Reading Status queries the service control manager. It throws if the service
-                // does not exist or the machine cannot be reached. The catch then drops the
-                // controller, which leaves all service buttons disabled.
+                // does not exist or the machine cannot be reached. The catch then releases and drops
+                // the controller, which leaves all service buttons disabled.
                 string sStatus = this.m_svcK2Config.Status.ToString();
                 if (this.m_svcK2Config != null && "K2ConfigHandler" == this.cbServices.SelectedItem.ToString())
                 {
@@ -176,6 +185,10 @@ namespace K2SvcConfig
             catch (Exception exc)
             {
                 MessageBox.Show(exc.ToString());
+                if (this.m_svcK2Config != null)
+                {
+                    this.m_svcK2Config.Dispose();
+                }
                 this.m_svcK2Config = null;
             }
             // The configuration file path comes from the local manager, so it is shown only when
@@ -571,6 +584,7 @@ namespace K2SvcConfig
                 oDialog.m_Host = sHost;
                 oDialog.m_Port = iPort;
                 oDialog.m_User = sUser;
+                oDialog.m_Password = sPassword;
                 oDialog.m_Timeout = iTimeout;
                 oDialog.m_SSL = bSSL;
                 oDialog.m_SSLMode = eSSLMode;

@@ -71,7 +71,7 @@ namespace K2SvcConfig.Tests
         }
 
         [Fact]
-        public void SMTPSettingsAreStored()
+        public void SMTPSettingsAreStoredAndKeptOnOKWithoutRetypingThePassword()
         {
             Open();
             Click(m_Window, "btnSMTPParameters", Fill("chkUseAIM", true, "txtHost", "smtp.example.com", "txtPort", "465", "txtUser", "mailer", "txtPassword", "pw", "txtConfirmPassword", "pw", "txtTimeout", "20", "cbSSLMode", "Tls", "txtSender", "k2@example.com", "txtSenderDescription", "K2 alerts"));
@@ -82,6 +82,9 @@ namespace K2SvcConfig.Tests
             Manager().GetSMTPSettings(out bUseAIM, out sHost, out iPort, out sUser, out sPassword, out iTimeout, out bSSL, out eMode, out sSender, out sDescription, null);
             Assert.Equal(new object[] { true, "smtp.example.com", 465, "mailer", "pw", 20, false, AegisImplicitMail.SslMode.Tls, "k2@example.com", "K2 alerts" },
                 new object[] { bUseAIM, sHost, iPort, sUser, sPassword, iTimeout, bSSL, eMode, sSender, sDescription });
+            Click(m_Window, "btnSMTPParameters", OK);
+            Manager().GetSMTPSettings(out bUseAIM, out sHost, out iPort, out sUser, out sPassword, out iTimeout, out bSSL, out eMode, out sSender, out sDescription, null);
+            Assert.Equal("pw", sPassword);
         }
 
         [Fact]
