@@ -174,6 +174,7 @@ namespace K2SvcConfig
 				item.SubItems.Add(ipFilter.Access);
 				lvFilters.Items.Add(item);
 			}
+			ipFilter.Dispose();
 		}
 
 		private void btnFilterEdit_Click(object sender, EventArgs e)
@@ -202,6 +203,7 @@ namespace K2SvcConfig
 					else
 						item.SubItems.Add(ipFilter.Access);
 				}
+				ipFilter.Dispose();
 			}
 		}		
 
