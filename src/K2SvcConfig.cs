@@ -348,8 +348,8 @@ namespace K2SvcConfig
                         ListViewItem lvMethodItem = new ListViewItem(oCheckRequest.m_WebMethod);
                         // GetRight turns an allowed/disallowed pair into the cell text. SetRight
                         // on save turns it back.
-                        lvMethodItem.SubItems.Add(global::K2SvcConfig.WebMethod.GetRight(oCheckRequest.m_LocalAllowed, oCheckRequest.m_LocalDisallowed));
-                        lvMethodItem.SubItems.Add(global::K2SvcConfig.WebMethod.GetRight(oCheckRequest.m_LANAllowed, oCheckRequest.m_LANDisallowed));
+                        lvMethodItem.SubItems.Add(WebMethod.GetRight(oCheckRequest.m_LocalAllowed, oCheckRequest.m_LocalDisallowed));
+                        lvMethodItem.SubItems.Add(WebMethod.GetRight(oCheckRequest.m_LANAllowed, oCheckRequest.m_LANDisallowed));
                         string sIPFilters = string.Empty;
                         if (oCheckRequest.m_IPFilters != null)
                         {
@@ -359,7 +359,7 @@ namespace K2SvcConfig
                                 {
                                     sIPFilters += "§";
                                 }
-                                sIPFilters += oIPFilter.m_IP.ToString() + "#" + oIPFilter.m_Mask.ToString() + "#" + global::K2SvcConfig.WebMethod.GetRight(oIPFilter.m_Allowed, oIPFilter.m_Disallowed);
+                                sIPFilters += oIPFilter.m_IP.ToString() + "#" + oIPFilter.m_Mask.ToString() + "#" + WebMethod.GetRight(oIPFilter.m_Allowed, oIPFilter.m_Disallowed);
                             }
                         }
                         lvMethodItem.SubItems.Add(sIPFilters);
@@ -795,9 +795,9 @@ namespace K2SvcConfig
                             string sMethod;
                             sMethod = lvMethodItem.Text;
                             bool bLocalAllowed, bLocalDisallowed;
-                            global::K2SvcConfig.WebMethod.SetRight(lvMethodItem.SubItems[1].Text, out bLocalAllowed, out bLocalDisallowed);
+                            WebMethod.SetRight(lvMethodItem.SubItems[1].Text, out bLocalAllowed, out bLocalDisallowed);
                             bool bLANAllowed, bLANDisallowed;
-                            global::K2SvcConfig.WebMethod.SetRight(lvMethodItem.SubItems[2].Text, out bLANAllowed, out bLANDisallowed);
+                            WebMethod.SetRight(lvMethodItem.SubItems[2].Text, out bLANAllowed, out bLANDisallowed);
 
                             K2Service.K2CheckRequest oCheckRequest = null;
                             if (oCheckRequests == null)
@@ -848,7 +848,7 @@ namespace K2SvcConfig
                                                 }
                                                 if (arrIPFilter.Length > 2)
                                                 {
-                                                    global::K2SvcConfig.WebMethod.SetRight(arrIPFilter[2], out oIPFilter.m_Allowed, out oIPFilter.m_Disallowed);
+                                                    WebMethod.SetRight(arrIPFilter[2], out oIPFilter.m_Allowed, out oIPFilter.m_Disallowed);
                                                 }
                                             }
                                         }
@@ -873,7 +873,7 @@ namespace K2SvcConfig
             if (this.lvMethods.SelectedIndices != null && this.lvMethods.SelectedIndices.Count > 0)
             {
                 ListViewItem lvMethodItem = this.lvMethods.Items[this.lvMethods.SelectedIndices[0]];
-                global::K2SvcConfig.WebMethod oDialog = new WebMethod();
+                WebMethod oDialog = new WebMethod();
                 oDialog.m_Method = lvMethodItem.Text;
                 if (lvMethodItem.SubItems.Count > 1)
                 {
