@@ -87,7 +87,7 @@ namespace K2SvcConfig
 					// the first.
 					if (!string.IsNullOrWhiteSpace(filtres))
 						filtres += "§";
-					filtres += filtre.Text.ToString() + "#";
+					filtres += filtre.Text + "#";
 					if (filtre.SubItems.Count > 1)
 						filtres += filtre.SubItems[1].Text;
 					filtres += "#";
